@@ -18,14 +18,15 @@ namespace DemoControls
             colorsList.Add("Yellow");
 
             listBox1.ItemsSource = colorsList;
+            listBox1.SelectedItem = ColorName;
         }
 
         /// <summary>
-        /// Defaults to "Red" although the list starts with nothing selected.
+        /// Defaults to "Red", which the constructor selects in the list.
         /// </summary>
         public static readonly DependencyProperty ColorNameProperty =
                 DependencyProperty.Register("ColorName", typeof(string), typeof(ColorPicker),
-                new PropertyMetadata("Red"));
+                new PropertyMetadata("Red", OnColorNameChanged));
 
         public string ColorName
         {
@@ -41,10 +42,15 @@ namespace DemoControls
 
         private void listBox1_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            // A cleared selection makes SelectedItem null, so ColorName becomes null rather than
-            // reverting to "Red". Only this handler links the two: setting ColorName in code never
-            // moves the list's selection.
+            // A cleared selection sets ColorName to null; OnColorNameChanged then selects "Red",
+            // which brings this handler back to set "Red". Setting ColorName in code moves the
+            // list's selection through OnColorNameChanged, so the two always name the same colour.
             ColorName = (string)listBox1.SelectedItem;
+        }
+
+        private static void OnColorNameChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            ((ColorPicker)d).listBox1.SelectedItem = e.NewValue ?? "Red";
         }
     }
 }
